@@ -1,5 +1,8 @@
 using UnityEngine;
 
+/// <summary>
+/// Loops a sound on the target object, louder the faster this body moves.
+/// </summary>
 public class Bubble_Sound : MonoBehaviour {
 
     public Transform aud;

@@ -14,7 +14,10 @@ public class Level_Button : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-
+        // Shows the progress that Save_Data wrote for this level's build index.
+        Torus_Star.enabled = PlayerPrefs.GetInt("Torus" + LN) == 1;
+        Torus_Or_Star.enabled = PlayerPrefs.GetInt("Torus_or" + LN) == 1;
+        time.enabled = PlayerPrefs.GetInt("time" + LN) == 1;
 	}
 	
 	// Update is called once per frame

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using GoogleMobileAds.Api;
 
-public class Menu : MonoBehaviour
+public partial class Menu : MonoBehaviour
 {
     public Image filling_img;
     public Text Timer;
@@ -15,7 +15,7 @@ public class Menu : MonoBehaviour
 	   T = 0f;
 	   filling_img.fillAmount = 1; 
 	   Timer.text = "00:00";
-	   
+	   RequestBanner();
 
 	}
 	

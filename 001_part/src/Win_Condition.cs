@@ -947,13 +947,11 @@ public class Win_Condition : MonoBehaviour {
 
 			Time_Over = 60;
 			Blue_Torus_Number_max = 1;
-			// This level and Level_34 read their counts and the third icon from Detect_Shark
-			// rather than Torus_Detect.
-			blue_Torus_Number = Detect_Shark.NC_blue;
+			blue_Torus_Number = Torus_Detect.NC_blue;
 
 
 			Red_Torus_Number_max = 1;
-			Red_Torus_Number = Detect_Shark.NC_red;
+			Red_Torus_Number = Torus_Detect.NC_red;
 
 			if (blue_Torus_Number >= Blue_Torus_Number_max && Red_Torus_Number >= Red_Torus_Number_max) {
 				win = true;
@@ -971,7 +969,7 @@ public class Win_Condition : MonoBehaviour {
 			} else {
 				Torus_Red_Win.sprite = Torus_Red_Disable;
 			}
-			if (Detect_Shark.Torus_Or_detected == true) {
+			if (Torus_Detect.Torus_Or_detected == true) {
 				Torus_Or_Win.sprite = Torus_Or;
 			} else {
 				Torus_Or_Win.sprite = Torus_Or_Disable;
@@ -989,11 +987,11 @@ public class Win_Condition : MonoBehaviour {
 
 			Time_Over = 60;
 			Blue_Torus_Number_max = 1;
-			blue_Torus_Number = Detect_Shark.NC_blue;
+			blue_Torus_Number = Torus_Detect.NC_blue;
 
 
 			Red_Torus_Number_max = 1;
-			Red_Torus_Number = Detect_Shark.NC_red;
+			Red_Torus_Number = Torus_Detect.NC_red;
 
 			if (blue_Torus_Number >= Blue_Torus_Number_max && Red_Torus_Number >= Red_Torus_Number_max) {
 				win = true;
@@ -1011,7 +1009,7 @@ public class Win_Condition : MonoBehaviour {
 			} else {
 				Torus_Red_Win.sprite = Torus_Red_Disable;
 			}
-			if (Detect_Shark.Torus_Or_detected == true) {
+			if (Torus_Detect.Torus_Or_detected == true) {
 				Torus_Or_Win.sprite = Torus_Or;
 			} else {
 				Torus_Or_Win.sprite = Torus_Or_Disable;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Same handlers as Menu, but replaying this level reloads the current scene after the click.
+/// Same handlers as Menu: each plays the click, waits its length, then changes the scene.
 /// </summary>
 public class Button_Sound : MonoBehaviour {
 

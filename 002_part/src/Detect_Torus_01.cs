@@ -55,7 +55,7 @@ public class Detect_Torus_01 : MonoBehaviour {
               		         
 							    // A ring on a peg is made heavier, 0.25 against 0.05, so blasts
 							    // move it less.
-							    this.transform.parent.GetComponent<Rigidbody> ().mass=0.25f;
+							    other.transform.parent.GetComponent<Rigidbody> ().mass=0.25f;
                              
                   }          
           
@@ -67,7 +67,7 @@ public class Detect_Torus_01 : MonoBehaviour {
                           
           			          	TorusInside--;              	
               		         
-							    this.transform.parent.GetComponent<Rigidbody> ().mass=0.05f;
+							    other.transform.parent.GetComponent<Rigidbody> ().mass=0.05f;
                              
                   }          
           

@@ -36,6 +36,9 @@ public Sprite sprite_03;
 		ScoreText=Score_Text.GetComponent(typeof(Text)) as Text;
 		stars_img=stars.GetComponent(typeof(Image)) as Image;
 		level_loaded=Application.loadedLevel;
+		// The score is static: cleared here, or Get_Best_Score would add the last level's score
+		// again while this level's window is still on its way.
+		score=0;
 		
 		
 		

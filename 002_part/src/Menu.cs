@@ -6,7 +6,7 @@ using UnityEngine;
 /// Button handlers for scene changes; each plays the click first and waits one clip length so the
 /// sound is heard before the scene goes.
 /// </summary>
-public class Menu : MonoBehaviour {
+public partial class Menu : MonoBehaviour {
 
     public AudioSource Click_Sound;
 
@@ -22,7 +22,7 @@ public class Menu : MonoBehaviour {
           }
           public void Load_this_Level()
           {
-              StartCoroutine(waiting_this(Click_Sound.clip.length));
+              StartCoroutine(waiting_this(Click_Sound.clip.length,Application.loadedLevel));
           }
           
           public void Load_Exit()
@@ -42,10 +42,12 @@ public class Menu : MonoBehaviour {
 		}
 
 
-        public IEnumerator waiting_this (float sound){
+        public IEnumerator waiting_this (float sound , int level){
                         
+			Click_Sound.Play();
+			
 			yield return new WaitForSeconds(sound);
-            Click_Sound.Play();
+            Application.LoadLevel(level);
 		}
 
 
