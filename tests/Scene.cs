@@ -55,6 +55,15 @@ static class Scene
 	/// <summary>A ring: a body whose child is a trigger collider with the given tag.</summary>
 	public static Collider Ring (string tag = "D") { return Add<Collider>("ring " + tag, tag, Add<Rigidbody>("ring").transform); }
 
+	/// <summary>A body with its collider on the same object, as the blasts find them.</summary>
+	public static Rigidbody Body (float x, float y)
+	{
+		Rigidbody body = Add<Rigidbody>("body");
+		body.gameObject.AddComponent<Collider>();
+		body.transform.position = new Vector3(x, y, 0f);
+		return body;
+	}
+
 	public static void Enter (Component target, Component other) { target.gameObject.SendMessage("OnTriggerEnter", other.GetComponent<Collider>()); }
 	public static void Exit (Component target, Component other) { target.gameObject.SendMessage("OnTriggerExit", other.GetComponent<Collider>()); }
 

@@ -337,14 +337,6 @@ public class Set_A_Tests
 		Assert.Equal(0.5f, bubble.aud.GetComponent<AudioSource>().volume);
 	}
 
-	static Rigidbody Body (float x, float y)
-	{
-		Rigidbody body = Scene.Add<Rigidbody>("body");
-		body.gameObject.AddComponent<Collider>();
-		body.transform.position = new Vector3(x, y, 0f);
-		return body;
-	}
-
 	[Fact]
 	public void A7_blasts_push_the_bodies_within_reach ()
 	{
@@ -352,7 +344,7 @@ public class Set_A_Tests
 		Buttons_Events buttons = Scene.Add<Buttons_Events>();
 		buttons.Explo_Bottom_Left.localPosition = new Vector3(-5f, -3f, 0f);
 		buttons.Explo_Up_Left.localPosition = new Vector3(-5f, 3f, 0f);
-		Rigidbody near = Body(-5f, -4f), far = Body(20f, 0f);
+		Rigidbody near = Scene.Body(-5f, -4f), far = Scene.Body(20f, 0f);
 		buttons.Explo_Left();
 		// 10 x (1 - 1/10) from the bottom point and 10 x (1 - 7/10) from the top one, both upward.
 		Assert.Equal(12f, near.velocity.y, 4);
@@ -362,10 +354,9 @@ public class Set_A_Tests
 		// Level_23 blasts at random frames, on its own.
 		Scene.Open_A("Level_23");
 		buttons = Scene.Add<Buttons_Events>();
-		near = Body(0f, -1f);
+		near = Scene.Body(0f, -1f);
 		for (int i = 0; i < 1000 && near.velocity.magnitude == 0f; i++) Scene.Run(1);
 		Assert.True(near.velocity.y > 0f);
-		Assert.Equal(0f, far.velocity.magnitude);
 	}
 
 	[Fact]

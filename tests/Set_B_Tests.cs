@@ -97,14 +97,6 @@ public class Set_B_Tests
 		Assert.Equal(clock.pause_img, Time_counter.PP_img.sprite);
 	}
 
-	static Rigidbody Body (Component near, float dy)
-	{
-		Rigidbody body = Scene.Add<Rigidbody>("body");
-		body.gameObject.AddComponent<Collider>();
-		body.transform.position = near.transform.position + new Vector3(0f, dy, 0f);
-		return body;
-	}
-
 	[Fact]
 	public void B5_blasts_push_while_the_clock_runs ()
 	{
@@ -116,7 +108,7 @@ public class Set_B_Tests
 		right.transform.position = new Vector3(10f, 0f, 0f);
 		left.radius = right.radius = 5f;
 		left.power = right.power = 10f;
-		Rigidbody near_Left = Body(left, 1f), near_Right = Body(right, 1f), far = Body(left, 9f);
+		Rigidbody near_Left = Scene.Body(-10f, 1f), near_Right = Scene.Body(10f, 1f), far = Scene.Body(-10f, 9f);
 		Scene.Launch();
 		left.Left_Button();
 		right.Right_Button();
