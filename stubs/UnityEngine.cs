@@ -320,7 +320,7 @@ namespace UnityEngine
         public WaitForSeconds (float seconds) { this.seconds = seconds; }
     }
 
-    /// <summary>A load is carried out at the end of the frame; quitting tells the host of Quit.</summary>
+    /// <summary>A load is carried out at the end of the frame; Quit saves PlayerPrefs, as the engine does, and quitting tells the host of it.</summary>
     public static class Application
     {
         public static int loadedLevel { get; internal set; }
@@ -328,7 +328,7 @@ namespace UnityEngine
         public static event Action quitting;
         public static void LoadLevel (int index) { Engine.pending_Level = index; }
         public static void LoadLevel (string name) { LoadLevel(Array.IndexOf(Engine.Build_List, name)); }
-        public static void Quit () { quitting?.Invoke(); }
+        public static void Quit () { PlayerPrefs.Save(); quitting?.Invoke(); }
     }
 
     /// <summary>Kept in memory; Save writes them to a file next to the program that a later run reads.</summary>

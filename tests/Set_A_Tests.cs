@@ -179,6 +179,16 @@ public class Set_A_Tests
 		Scene.Enter(bottom, boxes[2]);
 		Scene.Run(1);
 		Assert.True(Scene.Reloaded(bottom, "Level_38"));
+
+		// aligned is not carried over: the next box level is not won while its boxes stand apart.
+		Scene.Open_A("Level_39");
+		Scene.Add<Win_Condition>();
+		Scene.Add<Win_Window>();
+		bottom = Scene.Add<Obj_Out_Screen>();
+		bottom.Boxes = new[] { new GameObject("box a").transform, new GameObject("box b").transform };
+		bottom.Boxes[1].position = new Vector3(2f, 3f, 0f);
+		Scene.Run(2);
+		Assert.False(Win_Window.winning);
 	}
 
 	[Fact]
@@ -286,6 +296,9 @@ public class Set_A_Tests
 	{
 		Scene.Level_A("Level_01", out Torus_Detect peg);
 		Menu clock = Scene.Add<Menu>();
+		// The clock's first frame passes no time, as in the level's frozen first frame; a 0 left
+		// by a level whose time ran out holds it for that frame only.
+		Scene.Run(1, 0f);
 		Scene.Run(15, 1f);
 		Assert.Equal("0:45", clock.Timer.text);
 		Assert.Equal(0.75f, clock.filling_img.fillAmount);
@@ -296,6 +309,7 @@ public class Set_A_Tests
 	{
 		Scene.Level_A("Level_06", out Torus_Detect peg);
 		Menu clock = Scene.Add<Menu>();
+		Scene.Run(1, 0f);
 		Scene.Run(5, 1f);
 		Scene.Seat(peg, "D", 1);
 		Scene.Run(10, 1f);
@@ -305,7 +319,7 @@ public class Set_A_Tests
 		Scene.Level_A("Level_06", out peg);
 		clock = Scene.Add<Menu>();
 		Scene.Run(70, 1f);
-		Assert.Equal(-1, Menu.unit_second);
+		Assert.Equal("0:00", clock.Timer.text);
 		Assert.Equal(0, Menu.declancher);
 		Assert.Equal(0f, clock.filling_img.fillAmount);
 	}

@@ -25,7 +25,7 @@ public partial class Menu : MonoBehaviour
 	
       // declancher multiplies deltaTime, so 0 pauses the countdown after a win or once time has
       // run out.
-      if (unit_second < 0 || Win_Condition.win)
+      if (unit_second <= 0 || Win_Condition.win)
       {
       	declancher = 0;
       }
@@ -34,8 +34,8 @@ public partial class Menu : MonoBehaviour
       	declancher = 1;
       }
       T += Time.deltaTime * declancher;
-	  // Remaining whole seconds; goes negative once T passes Time_Over, which then freezes T on
-	  // the next frame.
+	  // Remaining whole seconds; reaches 0 once T passes Time_Over, which then freezes T on the
+	  // next frame.
 	  unit_second = Win_Condition.Time_Over - Mathf.FloorToInt(T);
       Timer.text = SecToTime(unit_second);
       // Fraction of time left, drained smoothly from T rather than the floored seconds; e.g.

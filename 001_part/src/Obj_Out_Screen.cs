@@ -9,6 +9,10 @@ public class Obj_Out_Screen : MonoBehaviour {
 	public static bool aligned;
 	public Transform[] Boxes;
 
+	void Start () {
+		aligned = false;
+	}
+
 	void Update () {
 		aligned = true;
 		foreach (Transform Box in Boxes) {
