@@ -290,7 +290,7 @@ namespace UnityEngine
     {
         public static float timeScale = 1f;
         public static float deltaTime { get; internal set; }
-        internal static float time;
+        public static float time { get; internal set; }
     }
 
     /// <summary>The host sets the screen size.</summary>

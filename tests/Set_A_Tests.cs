@@ -22,15 +22,27 @@ public class Set_A_Tests
 		Assert.Equal(goal.Torus, goal.Torus_Win.sprite);
 		Assert.Equal(goal.Torus_Or_Disable, goal.Torus_Or_Win.sprite);
 		Assert.Equal(60, Win_Condition.Time_Over);
+
+		// Level_20 asks for two rings, as its text says.
+		goal = Scene.Level_A("Level_20", out peg);
+		Scene.Seat(peg, "D", 1);
+		Scene.Run(3);
+		Assert.Equal("1/2", goal.Torus_Number_Text.text);
+		Assert.False(Win_Condition.win);
 	}
 
 	[Fact]
 	public void A1_branches_blue_sharks_colours_and_touches ()
 	{
-		// Count and blue: six rings are not enough without the two blue ones.
-		Scene.Level_A("Level_08", out Torus_Detect peg);
+		// Count and blue: eight purple rings, and they are not enough without the two blue ones.
+		Win_Condition goal = Scene.Level_A("Level_08", out Torus_Detect peg);
 		Scene.Seat(peg, "D", 6);
-		Scene.Seat(peg, "blue", 1);
+		Scene.Seat(peg, "blue", 2);
+		Scene.Run(3);
+		Assert.Equal("6/8", goal.Torus_Number_Text.text);
+		Assert.False(Win_Condition.win);
+		Scene.Seat(peg, "D", 2);
+		Scene.Exit(peg, Scene.Ring("blue"));
 		Scene.Run(3);
 		Assert.False(Win_Condition.win);
 		Scene.Seat(peg, "blue", 1);
@@ -50,7 +62,7 @@ public class Set_A_Tests
 		// 2 - sharks left: won once both sharks are gone.
 		Scene.Open_A("Level_21");
 		GameObject[] sharks = { new GameObject("shark") { tag = "shark" }, new GameObject("shark") { tag = "shark" } };
-		Win_Condition goal = Scene.Add<Win_Condition>();
+		goal = Scene.Add<Win_Condition>();
 		Scene.Add<Torus_Detect>("peg");
 		Scene.Run(3);
 		Assert.Equal("0/2", goal.Torus_Number_Text.text);
@@ -111,7 +123,12 @@ public class Set_A_Tests
 	{
 		Win_Condition goal = Scene.Level_A("Level_24", out Torus_Detect peg);
 		OUT_Screen bottom = Scene.Add<OUT_Screen>();
-		Scene.Run(1);
+		Scene.Seat(peg, "D", 2);
+		Scene.Run(3);
+		Assert.False(Win_Condition.win);
+		Scene.Seat(peg, "D", 1);
+		Scene.Run(3);
+		Assert.True(Win_Condition.win);
 		for (int i = 0; i < 30; i++) Scene.Enter(bottom, Scene.Ring());
 		Scene.Enter(bottom, Scene.Ring("blue"));
 		Scene.Run(2);
@@ -259,11 +276,16 @@ public class Set_A_Tests
 		Scene.Exit(peg, ring);
 		Assert.Null(ring.transform.parent.parent);
 
-		// 21: the seated gold ring is gone a second later.
+		// 21: the seated gold ring is gone a second later, but not once it has left the peg.
 		Scene.Open_A("Level_21");
 		peg = Scene.Add<Torus_Detect>("peg");
 		Scene.Run(1);
 		ring = Scene.Ring("OR");
+		Scene.Enter(peg, ring);
+		Scene.Run(30);
+		Scene.Exit(peg, ring);
+		Scene.Run(60);
+		Assert.True(ring.transform.parent);
 		Scene.Enter(peg, ring);
 		Scene.Run(50);
 		Assert.True(ring.transform.parent);

@@ -340,13 +340,17 @@ public class Set_B_Tests
 		Scene.Open_B(5);
 		Move_Obstacle obstacle = Scene.Add<Move_Obstacle>();
 		obstacle.pos_02.position = new Vector3(1f, 0f, 0f);
+		// A second obstacle keeps to its own points.
+		Move_Obstacle other = Scene.Add<Move_Obstacle>();
+		other.pos_02.position = new Vector3(0f, -1f, 0f);
 		Scene.Run(5);
-		Assert.Equal(0.5f, obstacle.transform.position.x, 4);
+		Assert.Equal(new Vector3(0.5f, 0f, 0f).ToString(), obstacle.transform.position.ToString());
+		Assert.Equal(new Vector3(0f, -0.5f, 0f).ToString(), other.transform.position.ToString());
 		Scene.Run(6);
-		Assert.Equal(obstacle.pos_01.position.ToString(), Move_Obstacle.destination.ToString());
+		Assert.Equal(obstacle.pos_01.position.ToString(), obstacle.destination.ToString());
 		Assert.True(obstacle.transform.position.x < 1f);
 		Scene.Run(12);
-		Assert.Equal(obstacle.pos_02.position.ToString(), Move_Obstacle.destination.ToString());
+		Assert.Equal(obstacle.pos_02.position.ToString(), obstacle.destination.ToString());
 	}
 
 	[Fact]

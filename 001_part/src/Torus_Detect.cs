@@ -4,6 +4,7 @@ using GoogleMobileAds;
 public class Torus_Detect : MonoBehaviour {
     public static bool pass_torus = false;
     bool Destro_Torus_Or;
+    float Torus_Or_Time;
     GameObject Torus_Or;
     GameObject Torus;
     GameObject Requin;
@@ -67,11 +68,11 @@ public class Torus_Detect : MonoBehaviour {
         {
             GameObject[] sharks = GameObject.FindGameObjectsWithTag("shark");
             NShark = sharks.Length;
-            if (Destro_Torus_Or)
+            if (Destro_Torus_Or && Time.time - Torus_Or_Time >= 1)
             {
                 // Destroys the gold piece one second after it is seated on Level_21, as long as it
                 // is still inside the trigger.
-                Destroy(Torus_Or, 1);
+                Destroy(Torus_Or);
             }
         }
   
@@ -106,6 +107,7 @@ public class Torus_Detect : MonoBehaviour {
            other.transform.parent.GetComponent<Rigidbody>().mass = 0.5f;   
             Torus_Or = other.transform.parent.gameObject;
             Destro_Torus_Or = true;
+            Torus_Or_Time = Time.time;
  
             if (Application.loadedLevelName == "Level_27" || Application.loadedLevelName == "Level_28" || Application.loadedLevelName == "Level_29")
             {

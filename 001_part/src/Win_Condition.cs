@@ -267,13 +267,13 @@ public class Win_Condition : MonoBehaviour {
 			Torus_Number_Text.text = Torus_Number + "/" + Torus_Number_max;
 
 			Time_Over = 120;
-			Torus_Number_max = 6;
+			Torus_Number_max = 8;
 			Blue_Torus_Number_max = 2;
 
 			Torus_Number = Torus_Detect.NC;
 			blue_Torus_Number = Torus_Detect.NC_blue;
 
-			// Both counts must meet their targets in the same frame: 6 from NC and 2 from NC_blue.
+			// Both counts must meet their targets in the same frame: 8 from NC and 2 from NC_blue.
 			if (Torus_Number >= Torus_Number_max && blue_Torus_Number >= Blue_Torus_Number_max) {
 				win = true;
 				Torus_Win.sprite = Torus;
@@ -560,7 +560,7 @@ public class Win_Condition : MonoBehaviour {
 			Torus_Number_Text.text = Torus_Number + "/" + Torus_Number_max;
 
 			Time_Over = 60;
-			Torus_Number_max = 1;
+			Torus_Number_max = 2;
 
 
 			Torus_Number = Torus_Detect.NC;
@@ -676,7 +676,7 @@ public class Win_Condition : MonoBehaviour {
 			Torus_Number_Text.text = Torus_Number + "/" + Torus_Number_max;
 
 			Time_Over = 60;
-			Torus_Number_max = 2;
+			Torus_Number_max = 3;
 
 
 			Torus_Number = Torus_Detect.NC;

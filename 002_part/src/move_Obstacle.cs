@@ -8,9 +8,9 @@ public class Move_Obstacle : MonoBehaviour {
 public Transform pos_01;
 public Transform pos_02;
 /// <summary>
-/// Static, so every Move_Obstacle shares one destination.
+/// The point this obstacle is heading for, one of its own two.
 /// </summary>
-public static Vector3 destination;
+public Vector3 destination;
 
 public float step = 0.1f;
 	// Use this for initialization
