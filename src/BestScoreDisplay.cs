@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -55,12 +54,12 @@ public class BestScoreDisplay : MonoBehaviour
 
     public virtual void Load_Level()
     {
-        UnityEngine.Application.LoadLevel(0);
+        Application.LoadLevel(0);
     }
 
     public virtual void Exit()
     {
-        UnityEngine.Application.Quit();
+        Application.Quit();
     }
 
     public virtual string SecToTime(int sec)
@@ -69,6 +68,6 @@ public class BestScoreDisplay : MonoBehaviour
         float minutes = Mathf.Floor(sec / 60);
         float tens = Mathf.Floor(sec % 60 / 10);
         int units = sec % 60 % 10;
-        return RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(minutes.ToString(), ":"), tens.ToString()), units.ToString());
+        return minutes.ToString() + ":" + tens.ToString() + units.ToString();
     }
 }

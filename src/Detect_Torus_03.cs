@@ -36,7 +36,7 @@ public class Detect_Torus_03 : MonoBehaviour
         }
         if (win)
         {
-            UnityEngine.Application.LoadLevel(4);
+            Application.LoadLevel(4);
         }
     }
 

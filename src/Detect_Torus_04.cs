@@ -36,7 +36,7 @@ public class Detect_Torus_04 : MonoBehaviour
         }
         if (win)
         {
-            UnityEngine.Application.LoadLevel(5);
+            Application.LoadLevel(5);
         }
     }
 

@@ -46,8 +46,8 @@ public class Screen_Dimension : MonoBehaviour
 
     public virtual void Start()
     {
-        ScreenWidth = UnityEngine.Screen.width;
-        ScreenHeight = UnityEngine.Screen.height;
+        ScreenWidth = Screen.width;
+        ScreenHeight = Screen.height;
         // The layout is authored for an 800x500 screen, a 1.6 aspect ratio.
         prevent_ratio = 800.0f / 500.0f;
         current_ratio = ScreenWidth / ScreenHeight;

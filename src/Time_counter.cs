@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -48,14 +47,13 @@ public class Time_counter : MonoBehaviour
 
     public virtual void Update()
     {
-        Time_counter time_counter = this;
         // The timer only advances once declancher is 1, which instantiate_Torus sets after the
         // last ring spawns.
-        ElapsedTime += UnityEngine.Time.deltaTime * declancher;
+        ElapsedTime += Time.deltaTime * declancher;
         unit_second = (int)ElapsedTime;
         // The displayed time counts down from Level_Loaded.Time_Over; past zero the value goes
         // negative.
-        Timer_Text.text = time_counter.SecToTime(Level_Loaded.Time_Over - unit_second);
+        Timer_Text.text = SecToTime(Level_Loaded.Time_Over - unit_second);
     }
 
     /// <summary>
@@ -66,8 +64,8 @@ public class Time_counter : MonoBehaviour
         int minutes = (int)Mathf.Floor(sec / 60);
         int seconds = sec % 60;
         int tens = (int)Mathf.Floor(seconds / 10);
-        int value = seconds % 10;
-        return RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(minutes.ToString(), ":"), tens.ToString()), value.ToString());
+        int units = seconds % 10;
+        return minutes.ToString() + ":" + tens.ToString() + units.ToString();
     }
 
     /// <summary>
@@ -77,14 +75,14 @@ public class Time_counter : MonoBehaviour
     public virtual void Pause()
     {
         Click_Sound.Play();
-        if (UnityEngine.Time.timeScale == 0f)
+        if (Time.timeScale == 0f)
         {
-            UnityEngine.Time.timeScale = 1f;
+            Time.timeScale = 1f;
             PP_img.sprite = pause_img;
         }
         else
         {
-            UnityEngine.Time.timeScale = 0f;
+            Time.timeScale = 0f;
             PP_img.sprite = play_img;
         }
     }

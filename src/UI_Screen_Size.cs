@@ -18,8 +18,8 @@ public class UI_Screen_Size : MonoBehaviour
     public virtual void Start()
     {
         // Screen size is read once, so a later resize is not picked up.
-        w = UnityEngine.Screen.width;
-        h = UnityEngine.Screen.height;
+        w = Screen.width;
+        h = Screen.height;
         Debug.Log(Screen_Size);
     }
 

@@ -67,16 +67,16 @@ public class WIN : MonoBehaviour
         show_Score_Window = false;
         // w and h are the world coordinates of the top-right screen corner, so the banner fits the
         // camera view.
-        w = UnityEngine.Camera.main.ScreenToWorldPoint(new Vector2(UnityEngine.Screen.width, UnityEngine.Screen.height)).x;
-        h = UnityEngine.Camera.main.ScreenToWorldPoint(new Vector2(UnityEngine.Screen.width, UnityEngine.Screen.height)).y;
+        w = Camera.main.ScreenToWorldPoint(new Vector2(Screen.width, Screen.height)).x;
+        h = Camera.main.ScreenToWorldPoint(new Vector2(Screen.width, Screen.height)).y;
         speed = 6f;
         // Letters sit on a row at half height; the row starts left of centre by a third of the
         // width plus a margin.
-        pos_Y = new Vector3((0f - w) / 3f - 3f * (h / 18f), h / 2f, -1f);
+        pos_Y = new Vector3(-w / 3f - 3f * (h / 18f), h / 2f, -1f);
         scale_Y = new Vector3(w / 6f, h / 4.5f, 0f);
         // Every letter starts below the view at zero scale, so nothing is visible until the win
         // animation runs.
-        LetterY.position = new Vector3(0f, (0f - h) / 1.8f, -1f);
+        LetterY.position = new Vector3(0f, -h / 1.8f, -1f);
         LetterY.localScale = new Vector3(0f, 0f, 0f);
         // Letter spacing uses the height of scale_Y, not its width; the gap before W is 1.5 times
         // wider to separate the two words.
@@ -99,11 +99,11 @@ public class WIN : MonoBehaviour
 
     public virtual void Update()
     {
-        w = UnityEngine.Camera.main.ScreenToWorldPoint(new Vector2(UnityEngine.Screen.width, UnityEngine.Screen.height)).x;
-        h = UnityEngine.Camera.main.ScreenToWorldPoint(new Vector2(UnityEngine.Screen.width, UnityEngine.Screen.height)).y;
+        w = Camera.main.ScreenToWorldPoint(new Vector2(Screen.width, Screen.height)).x;
+        h = Camera.main.ScreenToWorldPoint(new Vector2(Screen.width, Screen.height)).y;
         if (Detect_Torus_01.win)
         {
-            float d = speed * UnityEngine.Time.deltaTime;
+            float d = speed * Time.deltaTime;
             LetterY.position = Vector3.MoveTowards(LetterY.position, pos_Y, d);
             // Size grows as a letter nears its target: 5 units away gives half size, 10 or more
             // gives zero or negative scale.
@@ -121,7 +121,7 @@ public class WIN : MonoBehaviour
         }
         // Once the last letter N is within 0.1 of its place, the score window is shown after 4
         // more seconds.
-        if (!((LetterN.position - pos_N).magnitude >= 0.1f))
+        if ((LetterN.position - pos_N).magnitude < 0.1f)
         {
             waiting(4);
         }
@@ -131,9 +131,8 @@ public class WIN : MonoBehaviour
     {
         // timing is static and never reset here, so the delay counts only the first time per
         // Start.
-        timing += UnityEngine.Time.deltaTime;
-        float num = timing;
-        if (!(num <= t))
+        timing += Time.deltaTime;
+        if (timing > t)
         {
             show_Score_Window = true;
         }

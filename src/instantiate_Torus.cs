@@ -42,18 +42,18 @@ public class instantiate_Torus : MonoBehaviour
             // Each spawn counts as one, although two rings are created, one from each side.
             max_Torus_Number++;
             Torus_Exist = true;
-            Torus_Clone_Right = UnityEngine.Object.Instantiate(Torus, Out_Position_Right.position, Torus.transform.rotation);
+            Torus_Clone_Right = Instantiate(Torus, Out_Position_Right.position, Torus.transform.rotation);
             // Rings are thrown up and toward the centre, mirrored between the right and left
             // sides.
             Torus_Clone_Right.velocity = new Vector3(-4f, 4f, 0f);
-            Torus_Clone_Left = UnityEngine.Object.Instantiate(Torus, Out_Position_Left.position, Torus.transform.rotation);
+            Torus_Clone_Left = Instantiate(Torus, Out_Position_Left.position, Torus.transform.rotation);
             Torus_Clone_Left.velocity = new Vector3(4f, 4f, 0f);
         }
         if (Torus_Exist && max_Torus_Number < Level_Loaded.Torus_Instanciated)
         {
-            RespawnTimer += UnityEngine.Time.deltaTime;
+            RespawnTimer += Time.deltaTime;
             // A new pair is spawned every 0.8 seconds until the level's count is reached.
-            if (!(RespawnTimer <= 0.8f))
+            if (RespawnTimer > 0.8f)
             {
                 Torus_Exist = false;
                 RespawnTimer = 0f;
