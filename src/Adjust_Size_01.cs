@@ -52,7 +52,6 @@ public class Adjust_Size_01 : MonoBehaviour {
 
     Vector3 ScreenToWorld(Vector2 p)
     {
-        Vector3 v3 = Camera.main.ScreenToWorldPoint(p);
-        return v3;
+        return Camera.main.ScreenToWorldPoint(p);
     }
 }

@@ -119,10 +119,10 @@ public Sprite sprite_03;
 	private String SecToTime (int sec)
   {
     // sec/60 is integer division, so the Floor has no effect.
-    float h=(Mathf.Floor(sec/60));
-    float t=  Mathf.Floor((sec%60)/10);
-    int ui= (sec % 60)%10;
-    return  h.ToString()+":"+t.ToString()+ui.ToString();
+    float minutes=Mathf.Floor(sec/60);
+    float tens=  Mathf.Floor((sec%60)/10);
+    int units= (sec % 60)%10;
+    return  minutes.ToString()+":"+tens.ToString()+units.ToString();
   }
 	
 	

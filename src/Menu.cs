@@ -46,12 +46,11 @@ public partial class Menu : MonoBehaviour
     string SecToTime(int sec)
     {
     	// Integer division already truncates, so for non-negative sec this yields whole minutes;
-    	// e.g. 125 gives 2:05 (h=2, p=0, s=5).
-    	int h = Mathf.FloorToInt(sec / 60);
-    	int p = Mathf.FloorToInt((sec % 60) / 10);
-    	int s = (sec % 60) % 10;
-    	string t = h.ToString() + ":" + p.ToString() + s.ToString();
-    	return t;
+    	// e.g. 125 gives 2:05 (minutes 2, tens 0, units 5).
+    	int minutes = Mathf.FloorToInt(sec / 60);
+    	int tens = Mathf.FloorToInt((sec % 60) / 10);
+    	int units = (sec % 60) % 10;
+    	return minutes.ToString() + ":" + tens.ToString() + units.ToString();
     }
     	private AdRequest CreateAdRequest()
 	{
