@@ -54,9 +54,8 @@ public class Screen_Dimension : MonoBehaviour
         // ScaleWidth is the current aspect over 1.6; on a 1600x900 screen it is 1.778 / 1.6 =
         // 1.11.
         ScaleWidth = current_ratio / prevent_ratio;
-        // This reduces to 1.6 / prevent_ratio, so ScaleHeight stays 1 unless prevent_ratio
-        // changes.
-        ScaleHeight = 1.6f * ScaleWidth / current_ratio;
+        // This reduces to 1: the height keeps its scale.
+        ScaleHeight = prevent_ratio * ScaleWidth / current_ratio;
         backround.localScale = new Vector3(backround.localScale.x * ScaleWidth, backround.localScale.y * ScaleHeight, backround.localScale.z);
         // Side walls widen and move outward with ScaleWidth; their depth is multiplied by 5 each
         // time Start runs.
