@@ -3,11 +3,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The jobs of set A, the 40-level ring game with sharks (A1 to A17 in JOBS.md).</summary>
+/// <summary>The jobs of set A, the 40-level ring game with sharks.</summary>
 public class Set_A_Tests
 {
 	[Fact]
-	public void A1_Level_01_is_won_with_six_rings_in_the_beaks ()
+	public void Level_01_is_won_with_six_rings_in_the_beaks ()
 	{
 		Win_Condition goal = Scene.Level_A("Level_01", out Torus_Detect peg);
 		Scene.Seat(peg, "D", 5);
@@ -32,7 +32,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A1_branches_blue_sharks_colours_and_touches ()
+	public void Level_goals_with_blue_rings_sharks_colours_and_touches ()
 	{
 		// Count and blue: eight purple rings, and they are not enough without the two blue ones.
 		Win_Condition goal = Scene.Level_A("Level_08", out Torus_Detect peg);
@@ -119,7 +119,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A1_A11_Level_24_reloads_on_the_31st_fallen_ring ()
+	public void Level_24_reloads_on_the_31st_fallen_ring ()
 	{
 		Win_Condition goal = Scene.Level_A("Level_24", out Torus_Detect peg);
 		OUT_Screen bottom = Scene.Add<OUT_Screen>();
@@ -141,7 +141,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A1_A12_Level_30_needs_the_ring_passed_and_the_shark_past_its_mark ()
+	public void Level_30_needs_the_ring_passed_and_the_shark_past_its_mark ()
 	{
 		Win_Condition goal = Scene.Level_A("Level_30", out Torus_Detect peg);
 		Move_Requin shark = Scene.Add<Move_Requin>();
@@ -165,7 +165,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A1_A13_Level_38_boxes_on_one_line_win_falling_out_reloads ()
+	public void Level_38_boxes_on_one_line_win_falling_out_reloads ()
 	{
 		Win_Condition goal = Scene.Level_A("Level_38", out Torus_Detect peg);
 		Move_YPos[] boxes = Enumerable.Range(0, 3).Select(i => Scene.Add<Move_YPos>("box " + i)).ToArray();
@@ -209,7 +209,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A2_time_and_buttons_wait_for_Begin_Level ()
+	public void Time_and_buttons_wait_for_Begin_Level ()
 	{
 		Scene.Open_A("Level_01");
 		Win_Condition goal = Scene.Add<Win_Condition>();
@@ -225,7 +225,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A3_a_white_ring_reloads_after_more_than_a_second ()
+	public void A_white_ring_reloads_after_more_than_a_second ()
 	{
 		Scene.Level_A("Level_04", out Torus_Detect peg);
 		Scene.Seat(peg, "white", 1);
@@ -236,7 +236,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A4_a_seated_ring_is_counted_and_heavy ()
+	public void A_seated_ring_is_counted_and_heavy ()
 	{
 		Scene.Level_A("Level_01", out Torus_Detect peg);
 		Collider ring = Scene.Ring();
@@ -251,7 +251,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A4_tags_and_levels ()
+	public void Ring_detection_by_tag_and_level ()
 	{
 		// A blue bar on a blue peg counts and is a touch; red counts on a red peg only.
 		Scene.Level_A("Level_01", out Torus_Detect peg, "blue");
@@ -314,7 +314,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A5_the_clock_counts_down_from_Time_Over ()
+	public void The_clock_counts_down_from_Time_Over ()
 	{
 		Scene.Level_A("Level_01", out Torus_Detect peg);
 		Menu clock = Scene.Add<Menu>();
@@ -327,7 +327,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A5_the_clock_stops_on_a_win_and_when_time_is_up ()
+	public void The_clock_stops_on_a_win_and_when_time_is_up ()
 	{
 		Scene.Level_A("Level_06", out Torus_Detect peg);
 		Menu clock = Scene.Add<Menu>();
@@ -347,7 +347,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A6_pause_and_mute ()
+	public void Pause_and_mute ()
 	{
 		Scene.Level_A("Level_01", out Torus_Detect peg);
 		Buttons_Events buttons = Scene.Add<Buttons_Events>();
@@ -374,7 +374,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A7_blasts_push_the_bodies_within_reach ()
+	public void Blasts_push_the_bodies_within_reach ()
 	{
 		Scene.Open_A("Level_01");
 		Buttons_Events buttons = Scene.Add<Buttons_Events>();
@@ -396,7 +396,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A8_menus_load_their_scenes_or_quit ()
+	public void Menus_load_their_scenes_or_quit ()
 	{
 		Scene.Open_A("Level_05");
 		Scene.Add<Buttons_Events>().Start_Menu();
@@ -418,7 +418,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A9_progress_is_saved_on_a_win_and_shown_on_the_level_buttons ()
+	public void Progress_is_saved_on_a_win_and_shown_on_the_level_buttons ()
 	{
 		foreach (string key in new[] { "Torus4", "Torus_or4", "time4" }) PlayerPrefs.SetInt(key, 0);
 		Scene.Level_A("Level_03", out Torus_Detect peg);
@@ -446,7 +446,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A10_the_win_window_shows_once_the_level_is_won ()
+	public void The_win_window_shows_once_the_level_is_won ()
 	{
 		Scene.Level_A("Level_06", out Torus_Detect peg);
 		Win_Window window = Scene.Add<Win_Window>();
@@ -460,7 +460,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A14_the_blue_counter_on_Level_08 ()
+	public void The_blue_counter_on_Level_08 ()
 	{
 		Scene.Level_A("Level_08", out Torus_Detect peg);
 		Blue_Torus counter = Scene.Add<Blue_Torus>();
@@ -475,7 +475,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A15_bubble_sound_and_particles_follow_the_speed ()
+	public void Bubble_sound_and_particles_follow_the_speed ()
 	{
 		Scene.Open_A("Level_01");
 		Scene.Add<Buttons_Events>();
@@ -494,7 +494,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A16_the_background_fits_between_the_bars ()
+	public void The_background_fits_between_the_bars ()
 	{
 		Scene.Open_A("Level_01");
 		Screen.width = 1080;
@@ -519,7 +519,7 @@ public class Set_A_Tests
 	}
 
 	[Fact]
-	public void A17_banners_are_requested_and_the_answer_is_logged ()
+	public void Banners_are_requested_and_the_answer_is_logged ()
 	{
 		Scene.Level_A("Level_01", out Torus_Detect peg);
 		Scene.Add<Menu>();

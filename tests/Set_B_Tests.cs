@@ -2,11 +2,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The jobs of set B, the 10-level ring toss (B1 to B15 in JOBS.md).</summary>
+/// <summary>The jobs of set B, the 10-level ring toss.</summary>
 public class Set_B_Tests
 {
 	[Fact]
-	public void B1_level_settings_by_build_index ()
+	public void Level_settings_by_build_index ()
 	{
 		Scene.Open_B(3);
 		Scene.Add<Level_Loaded>();
@@ -19,7 +19,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B2_rings_are_launched_in_pairs_then_the_clock_starts ()
+	public void Rings_are_launched_in_pairs_then_the_clock_starts ()
 	{
 		Scene.Open_B(1);
 		Scene.Build_B(out Detect_Torus_01 peg);
@@ -38,7 +38,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B3_rings_on_the_pegs_win_and_stop_the_clock ()
+	public void Rings_on_the_pegs_win_and_stop_the_clock ()
 	{
 		Scene.Open_B(1);
 		Scene.Build_B(out Detect_Torus_01 peg);
@@ -62,7 +62,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B3_time_up_is_lost_and_stops_the_clock ()
+	public void Time_up_is_lost_and_stops_the_clock ()
 	{
 		Scene.Open_B(1);
 		Scene.Build_B(out Detect_Torus_01 peg);
@@ -79,7 +79,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B4_the_clock_counts_down_and_pauses ()
+	public void The_clock_counts_down_and_pauses ()
 	{
 		Scene.Open_B(1);
 		Scene.Build_B(out Detect_Torus_01 peg);
@@ -98,7 +98,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B5_blasts_push_while_the_clock_runs ()
+	public void Blasts_push_while_the_clock_runs ()
 	{
 		Scene.Open_B(1);
 		Scene.Build_B(out Detect_Torus_01 peg);
@@ -124,7 +124,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B6_the_score_window_after_a_win ()
+	public void The_score_window_after_a_win ()
 	{
 		Scene.Open_B(1);
 		End_Level end = Scene.Win_B(20);
@@ -145,7 +145,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B6_star_bands_and_the_lost_window ()
+	public void Star_bands_and_the_lost_window ()
 	{
 		foreach ((int seconds, int stars) in new[] { (39, 1), (40, 2), (79, 2), (80, 3) })
 		{
@@ -185,7 +185,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B7_scores_add_up_over_levels_and_the_best_is_kept ()
+	public void Scores_add_up_over_levels_and_the_best_is_kept ()
 	{
 		BestScoreDisplay best = Best_After_Two_Levels(0);
 		Assert.Equal(900f, Get_Best_Score.final_best_score);
@@ -199,7 +199,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B7_a_better_saved_score_is_kept_a_lower_one_replaced ()
+	public void A_better_saved_score_is_kept_a_lower_one_replaced ()
 	{
 		Best_After_Two_Levels(1000);
 		Assert.Equal("1000", BestScoreDisplay.text.text);
@@ -210,7 +210,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B8_buttons_change_the_scene_after_the_click ()
+	public void Buttons_change_the_scene_after_the_click ()
 	{
 		Scene.Open_B(3);
 		Menu menu = Scene.Add<Menu>();
@@ -237,7 +237,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B9_the_exit_dialog ()
+	public void The_exit_dialog ()
 	{
 		Scene.Open_B(2);
 		ExitDialog dialog = Scene.Add<ExitDialog>();
@@ -257,7 +257,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B10_the_start_window_holds_time_until_its_button ()
+	public void The_start_window_holds_time_until_its_button ()
 	{
 		Scene.Open_B(2);
 		Level_But start = Scene.Add<Level_But>();
@@ -271,7 +271,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B11_zone_levels_load_the_next_scene ()
+	public void Zone_levels_load_the_next_scene ()
 	{
 		Scene.Open_B(3);
 		Detect_Torus_03 zone = Scene.Add<Detect_Torus_03>();
@@ -295,7 +295,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B12_the_screen_fit ()
+	public void The_screen_fit ()
 	{
 		Scene.Open_B(1);
 		Screen.width = 1196;
@@ -320,7 +320,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B13_speed_particles ()
+	public void Speed_particles ()
 	{
 		Scene.Open_B(1);
 		Particle_Test test = Scene.Add<Particle_Test>();
@@ -335,7 +335,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B14_the_obstacle_goes_back_and_forth ()
+	public void The_obstacle_goes_back_and_forth ()
 	{
 		Scene.Open_B(5);
 		Move_Obstacle obstacle = Scene.Add<Move_Obstacle>();
@@ -354,7 +354,7 @@ public class Set_B_Tests
 	}
 
 	[Fact]
-	public void B15_level_info ()
+	public void Level_info_counts_the_seconds_and_the_rings ()
 	{
 		Scene.Open_B(1);
 		Scene.Add<Level_Loaded>();
